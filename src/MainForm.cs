@@ -1147,7 +1147,7 @@ namespace HTMLQuickFormPilot
 			List<string> names = new List<string>();
 
 			//take all node with form field data and add their names to a list until a name is already present;
-			//then return an error
+			//then return an error. Empty names are never added, so they may repeat.
 			foreach (INode<FormElement> node in TreeRoot.AllChildren.Nodes)
 			{
 				//check if node is a form field
@@ -1160,6 +1160,10 @@ namespace HTMLQuickFormPilot
 					{
 						LastError = "Field names must be unique, please correct field name " + field.Name;
 						return false;
+					}
+					if (field.Name.Length > 0)
+					{
+						names.Add(field.Name);
 					}
 				}
 			}
