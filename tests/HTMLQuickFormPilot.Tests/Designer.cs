@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Tree;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -20,6 +22,26 @@ namespace HTMLQuickFormPilot.Tests
 		{
 			Form = new MainForm(sFile);
 			Form.Show();
+		}
+
+		/// <summary>
+		/// Opens a form tree as the program opens a file given at start.
+		/// </summary>
+		public static Designer Open(ITree<FormElement> tree)
+		{
+			string sFile = Path.GetTempFileName();
+			try
+			{
+				using (Stream stream = File.Create(sFile))
+				{
+					tree.XmlSerialize(stream);
+				}
+				return new Designer(sFile);
+			}
+			finally
+			{
+				File.Delete(sFile);
+			}
 		}
 
 		public T Get<T>(string sField)

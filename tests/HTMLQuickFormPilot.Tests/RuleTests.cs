@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Tree;
 using Xunit;
@@ -84,43 +83,27 @@ namespace HTMLQuickFormPilot.Tests
 		[Fact]
 		public void RepeatedNamesStopTheCodeButEmptyNamesMayRepeat()
 		{
-			string sFile = Path.GetTempFileName();
-			try
+			ITree<FormElement> tree = NodeTree<FormElement>.NewTree();
+			INode<FormElement> form = tree.Root.AddChild(new QuickForm("frmForm1"));
+			form.AddChild(new Header("", "One"));
+			form.AddChild(new Header("", "Two"));
+			form.AddChild(new TextField("txtAge"));
+			INode<FormElement> group = form.AddChild(new Group("grpAnswer"));
+			group.AddChild(new Radio("", "Yes", "Value1"));
+			group.AddChild(new Radio("", "No", "Value2"));
+			using (Designer d = Designer.Open(tree))
 			{
-				ITree<FormElement> tree = NodeTree<FormElement>.NewTree();
-				INode<FormElement> form = tree.Root.AddChild(new QuickForm("frmForm1"));
-				form.AddChild(new Header("", "One"));
-				form.AddChild(new Header("", "Two"));
-				form.AddChild(new TextField("txtAge"));
-				INode<FormElement> group = form.AddChild(new Group("grpAnswer"));
-				group.AddChild(new Radio("", "Yes", "Value1"));
-				group.AddChild(new Radio("", "No", "Value2"));
-				using (Stream stream = File.Create(sFile))
-				{
-					tree.XmlSerialize(stream);
-				}
-				using (Designer d = new Designer(sFile))
-				{
-					Assert.Equal("Ready", d.Status.Text);
-					Assert.Contains("'txtAge'", d.Code);
-				}
-
-				group.AddChild(new TextField("txtAge"));
-				using (Stream stream = File.Create(sFile))
-				{
-					tree.XmlSerialize(stream);
-				}
-				using (Designer d = new Designer(sFile))
-				{
-					Assert.Equal("Field names must be unique, please correct field name txtAge", d.Status.Text);
-					Assert.Equal("", d.Code);
-					d.Press("tbButtonNewHidden");
-					Assert.Equal("Field names must be unique, please correct field name txtAge", d.Status.Text);
-				}
+				Assert.Equal("Ready", d.Status.Text);
+				Assert.Contains("'txtAge'", d.Code);
 			}
-			finally
+
+			group.AddChild(new TextField("txtAge"));
+			using (Designer d = Designer.Open(tree))
 			{
-				File.Delete(sFile);
+				Assert.Equal("Field names must be unique, please correct field name txtAge", d.Status.Text);
+				Assert.Equal("", d.Code);
+				d.Press("tbButtonNewHidden");
+				Assert.Equal("Field names must be unique, please correct field name txtAge", d.Status.Text);
 			}
 		}
 	}
