@@ -10,7 +10,7 @@ namespace BigMansStuff.LocusEffects
 	}
 
 	/// <summary>
-	/// The settings of a beacon: rings that grow from InitialSize over the target area.
+	/// The settings of a beacon: rings that close in on the target area.
 	/// </summary>
 	public class BeaconLocusEffect
 	{
