@@ -158,12 +158,11 @@ namespace HTMLQuickFormPilot
 		private bool LoadFile(string sFile)
 		{
 			FileInfo file = new FileInfo(sFile);
-			// A missing file returns false without an exception. Errors of type SystemException
-			// are swallowed so startup falls back to the next source.
+			// A missing file, or one that does not load, returns false. Errors of type
+			// SystemException are swallowed so startup falls back to the next source.
 			if (file.Exists) try
 			{
-				LoadForm(sFile);
-				return true;
+				return LoadForm(sFile);
 			}
 			catch (System.SystemException)
 			{
@@ -1035,13 +1034,15 @@ namespace HTMLQuickFormPilot
 				m_csCurrentFile = sFilename;
 			}
 		}
-		private void LoadForm(string sFilename)
+		private bool LoadForm(string sFilename)
 		{
-			m_FormTree = XMLDeserialize(sFilename);
-			if (m_FormTree == null)
+			// A file that does not load leaves the open tree, TreeRoot and file name as they were.
+			ITree<FormElement> tree = XMLDeserialize(sFilename);
+			if (tree == null)
 			{
-				return;
+				return false;
 			}
+			m_FormTree = tree;
 			TreeRoot = m_FormTree.Root.Child;
 			m_csCurrentFile = sFilename;
 			Properties.Settings.Default.Last_edited = sFilename;
@@ -1051,7 +1052,7 @@ namespace HTMLQuickFormPilot
 			// names already in the file.
 			ResetItemsCount();
 			OnViewRefresh();
-			return;
+			return true;
 		}
 		private void LoadForm()
 		{
