@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -42,6 +43,31 @@ namespace HTMLQuickFormPilot.Tests
 			{
 				File.Delete(sFile);
 			}
+		}
+
+		/// <summary>
+		/// Does what opens modal dialogs and, from a Forms timer, hands each dialog that shows to
+		/// answer, which must close it; without answer the dialog is closed. Returns the dialogs'
+		/// type names in the order they showed.
+		/// </summary>
+		public static List<string> Answer(Action action, Action<Form> answer = null)
+		{
+			List<Form> dialogs = new List<Form>();
+			using (Timer timer = new Timer())
+			{
+				timer.Interval = 100;
+				timer.Tick += (sender, e) =>
+				{
+					foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !dialogs.Contains(f)).ToList())
+					{
+						dialogs.Add(dialog);
+						(answer ?? (f => f.Close()))(dialog);
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return dialogs.Select(f => f.GetType().Name).ToList();
 		}
 
 		public T Get<T>(string sField)

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Drawing;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Tree;
 using Xunit;
 
@@ -31,9 +32,18 @@ namespace HTMLQuickFormPilot.Tests
 		private string Save(Designer d, string sName)
 		{
 			string sFile = Path.Combine(m_sDir, sName);
-			typeof(MainForm).GetMethod("SaveForm", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null)
-				.Invoke(d.Form, new object[] { sFile });
+			Call(d, "SaveForm", sFile);
 			return sFile;
+		}
+
+		/// <summary>
+		/// Calls MainForm's SaveForm or LoadForm with a file, as its Save and Load buttons do once
+		/// the file dialog is answered.
+		/// </summary>
+		private static void Call(Designer d, string sMethod, string sFile)
+		{
+			typeof(MainForm).GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(string) }, null)
+				.Invoke(d.Form, new object[] { sFile });
 		}
 
 		[Fact]
@@ -243,6 +253,100 @@ namespace HTMLQuickFormPilot.Tests
 		}
 
 		[Fact]
+		public void ADamagedFileKeepsTheOpenFormOrStartsTheNextOne()
+		{
+			string sBroken = Path.Combine(m_sDir, "broken.xfrm");
+			File.WriteAllText(sBroken, "<Tree><Node><Data>broken");
+			string sFile;
+			using (Designer d = new Designer())
+			{
+				d.Press("tbButtonNewText");
+				sFile = Save(d, "contact.xfrm");
+			}
+			Properties.Settings.Default.Save_On_Close = true;
+			using (Designer d = new Designer(sFile))
+			{
+				Assert.Equal(new[] { MessageBox }, Designer.Answer(() => Call(d, "LoadForm", sBroken)));
+				d.Press("tbButtonNewHidden");
+				Assert.Equal("frmForm1(txtField1,Hidden1)", d.Outline);
+				Assert.True(d.OpenCodeTab());
+				d.Form.Close();
+			}
+			Assert.Contains("<Name>Hidden1</Name>", File.ReadAllText(sFile));
+
+			Properties.Settings.Default.Save_On_Close = false;
+			using (Designer d = StartWithMessage(sBroken))
+			{
+				Assert.Equal("frmForm1", d.Outline);
+				d.Press("tbButtonNewText");
+				Assert.Equal("frmForm1(txtField1)", d.Outline);
+			}
+			// The failed load left the last edited file as it was, and startup falls back to it.
+			Properties.Settings.Default.Open_last_edited = true;
+			using (Designer d = StartWithMessage(sBroken))
+			{
+				Assert.Equal("frmForm1(txtField1,Hidden1)", d.Outline);
+			}
+		}
+
+		/// <summary>
+		/// Mono shows a MessageBox as a modal form of this type.
+		/// </summary>
+		private const string MessageBox = "MessageBoxForm";
+
+		private static Designer StartWithMessage(string sFile)
+		{
+			Designer d = null;
+			Assert.Equal(new[] { MessageBox }, Designer.Answer(() => d = new Designer(sFile)));
+			return d;
+		}
+
+		[Fact]
+		public void AboutShowsTheAssemblyVersion()
+		{
+			using (Designer d = new Designer())
+			{
+				string sVersion = null;
+				Assert.Equal(new[] { "AboutProgram" }, Designer.Answer(() => d.Press("tbButtonAbout"), dialog =>
+				{
+					sVersion = Field<Label>(dialog, "lblVersion").Text;
+					Field<System.Windows.Forms.Button>(dialog, "btnOK").PerformClick();
+				}));
+				Assert.Equal("Version " + typeof(MainForm).Assembly.GetName().Version, sVersion);
+			}
+		}
+
+		[Fact]
+		public void CopyAndSaveToFileOnlyShowTheDemoNotice()
+		{
+			using (Designer d = new Designer())
+			{
+				d.Get<TabControl>("m_TabControl").SelectedIndex = 1;
+				Clipboard.SetText("before");
+				Assert.Equal(new[] { "Welcome" }, Designer.Answer(() => d.Get<System.Windows.Forms.Button>("btnCopyCode").PerformClick()));
+				Assert.Equal("before", Clipboard.GetText());
+				// A save would first ask for a file; only the notice shows.
+				Assert.Equal(new[] { "Welcome" }, Designer.Answer(() => d.Get<System.Windows.Forms.Button>("btnSaveToFile").PerformClick()));
+			}
+		}
+
+		[Fact]
+		public void TheWindowOpensWhereItWasClosed()
+		{
+			Rectangle bounds = new Rectangle(130, 70, 720, 540);
+			using (Designer d = new Designer())
+			{
+				d.Form.Bounds = bounds;
+				d.Form.Close();
+			}
+			using (Designer d = new Designer())
+			{
+				Assert.Equal(bounds, d.Form.Bounds);
+			}
+			Registry.CurrentUser.DeleteSubKeyTree(RegistryKeys.AppRegistryKey, false);
+		}
+
+		[Fact]
 		public void SettingsDialogStoresTheSwitchesAndTheyChangeTheCode()
 		{
 			using (Designer d = new Designer())
@@ -271,21 +375,11 @@ namespace HTMLQuickFormPilot.Tests
 		/// </summary>
 		private static void AnswerSettings(Designer d, bool bOK)
 		{
-			Timer timer = new Timer();
-			timer.Interval = 100;
-			timer.Tick += (sender, e) =>
+			Assert.Equal(new[] { "ProgramSettings" }, Designer.Answer(() => d.Press("tbButtonProgramOptions"), dialog =>
 			{
-				ProgramSettings dialog = Application.OpenForms.OfType<ProgramSettings>().FirstOrDefault();
-				if (dialog != null && dialog.Visible)
-				{
-					timer.Stop();
-					Field<System.Windows.Forms.CheckBox>(dialog, "chkGenerateInclude").Checked = false;
-					Field<System.Windows.Forms.Button>(dialog, bOK ? "btnOK" : "btnCancel").PerformClick();
-				}
-			};
-			timer.Start();
-			d.Press("tbButtonProgramOptions");
-			timer.Dispose();
+				Field<System.Windows.Forms.CheckBox>(dialog, "chkGenerateInclude").Checked = false;
+				Field<System.Windows.Forms.Button>(dialog, bOK ? "btnOK" : "btnCancel").PerformClick();
+			}));
 		}
 
 		private static T Field<T>(object o, string sField)
