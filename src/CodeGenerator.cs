@@ -492,7 +492,7 @@ namespace HTMLQuickFormPilot
                     break;
             }
             string sGroupName = "$grp_" + grp.Name;
-            sb.AppendFormat(@"{0}({1},'{2}','{3}','{4}');" + "\r\n", m_sPrefix, sGroupName, grp.Name, grp.Title, sSeparator);
+            sb.AppendFormat(@"{0}({1},'{2}','{3}','{4}');" + "\r\n", m_sPrefix, sGroupName, grp.Name, NormalizeString(grp.Title), sSeparator);
         }
 
         /// <summary>
@@ -508,15 +508,16 @@ namespace HTMLQuickFormPilot
         }
 
         /// <summary>
-        /// Escape double and single quotes so the text can be placed inside PHP strings
+        /// Escape backslashes and single quotes so the text can be placed inside single-quoted PHP
+        /// strings
         /// </summary>
         /// <param name="sTitle">The text to escape</param>
         /// <returns>The escaped text</returns>
         private string NormalizeString(string sTitle)
         {
-            // Example: It's "x" becomes It\'s \"x\". Neither replacement inserts the other's
-            // quote, so their order does not matter. A null input throws NullReferenceException.
-            sTitle = sTitle.Replace("\"", "\\\"");
+            // Example: It's "x" \ becomes It\'s "x" \\. Backslashes go first, so the backslash
+            // put before a quote is not doubled. A null input throws NullReferenceException.
+            sTitle = sTitle.Replace("\\", "\\\\");
             sTitle = sTitle.Replace("'", "\\'");
             return sTitle;
         }
@@ -564,12 +565,12 @@ namespace HTMLQuickFormPilot
         private void CreateSelect(ref StringBuilder sb, INode<FormElement> Node)
         {
             Select sel = (Select)Node.Data;
-            // Options go into a PHP array keyed by ID, with values in double quotes. Example:
-            // array ("1"=>"One","2"=>"Two"). With no options the result is array ().
+            // Options go into a PHP array keyed by ID, with values in single quotes. Example:
+            // array ('1'=>'One','2'=>'Two'). With no options the result is array ().
             string sOptions = "array (";
             for (int i = 0; i < sel.Options.Count; i++)
             {
-                sOptions += string.Format("\"{0}\"=>\"{1}\"", NormalizeString(sel.Options[i].ID), NormalizeString(sel.Options[i].Value));
+                sOptions += string.Format("'{0}'=>'{1}'", NormalizeString(sel.Options[i].ID), NormalizeString(sel.Options[i].Value));
                 if (i < sel.Options.Count - 1)
                 {
                     sOptions += ",";
@@ -587,12 +588,12 @@ namespace HTMLQuickFormPilot
         private void CreateRadio(ref StringBuilder sb, INode<FormElement> Node)
         {
             Radio rad = (Radio)Node.Data;
-            sb.AppendFormat("{0}('radio','{1}','{2}','{3}','{4}');\r\n",
+            sb.AppendFormat("{0}('radio',{1},{2},'{3}','{4}');\r\n",
                 m_sPrefix,
-                rad.Name.Length > 0 ? NormalizeString(rad.Name) : "NULL",
-                rad.Label.Length > 0 ? NormalizeString(rad.Label) : "NULL",
+                rad.Name.Length > 0 ? "'" + NormalizeString(rad.Name) + "'" : "NULL",
+                rad.Label.Length > 0 ? "'" + NormalizeString(rad.Label) + "'" : "NULL",
                 NormalizeString(rad.Text),
-                rad.Value
+                NormalizeString(rad.Value)
                 );
         }
 
@@ -604,7 +605,7 @@ namespace HTMLQuickFormPilot
         private void CreateHTML(ref StringBuilder sb, INode<FormElement> Node)
         {
             HTML html = (HTML)Node.Data;
-            sb.AppendFormat("{0}('html',\"{1}\");\r\n", m_sPrefix, html.Code);
+            sb.AppendFormat("{0}('html','{1}');\r\n", m_sPrefix, NormalizeString(html.Code));
         }
 
         /// <summary>
@@ -828,7 +829,7 @@ namespace HTMLQuickFormPilot
         /// <param name="Node">The node holding the rule element</param>
         private string CreateRegexBody(INode<FormElement> Node)
         {
-            string sBody = string.Format("'{0}','{1}','{2}'", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower(), ((RuleRegex)(Node.Data)).Regex);
+            string sBody = string.Format("'{0}','{1}','{2}'", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower(), NormalizeString(((RuleRegex)(Node.Data)).Regex));
             return sBody;
         }
     }

@@ -472,6 +472,10 @@ namespace HTMLQuickFormPilot
 						{
 							LastError = string.Format("Field names must be unique, please correct field name {0}", e.NewSelection.Value.ToString());
 						}
+						else
+						{
+							LastError = string.Format("Field names start with a letter or underscore, followed by letters, numbers, or underscores, please correct field name {0}", e.NewSelection.Value.ToString());
+						}
 						GridValueValidatedOK = false;
 						UpdateStatusBar();
 					}
@@ -482,7 +486,8 @@ namespace HTMLQuickFormPilot
 						UpdateStatusBar();
 					}
 				}
-				else
+				// While a rejected name is stored, another row keeps the lock and its message.
+				else if (GridValueValidatedOK)
 				{
 					GridValueValidatedOK = true;
 					LastError = "";
@@ -512,6 +517,10 @@ namespace HTMLQuickFormPilot
 						{
 							LastError = string.Format("Field names must be unique, please correct field name {0}", e.ChangedItem.Value.ToString());
 						}
+						else
+						{
+							LastError = string.Format("Field names start with a letter or underscore, followed by letters, numbers, or underscores, please correct field name {0}", e.ChangedItem.Value.ToString());
+						}
 						// Widens the highlight to the left while keeping its right edge. For
 						// Bounds at x=100, width 120, Offset moves x to 60, and Inflate by 40 on
 						// each side gives x=20, width 200, with the right edge still at 220.
@@ -520,7 +529,7 @@ namespace HTMLQuickFormPilot
 						r.Inflate(r.Width / 3, 0);
 						
 						// You need to transform the rectangle to screen coordinates.
-						System.Drawing.Rectangle screenRect = m_PropertyGrid.Parent.RectangleToScreen(r);
+						System.Drawing.Rectangle screenRect = m_PropertyGrid.ActiveControl.Parent.RectangleToScreen(r);
 						UpdateStatusBar();
 						locusEffectsProvider.ShowLocusEffect(this, screenRect, m_ValidationNotificationEffect);
 						// False here blocks tree selection changes, switching to the Code tab and
@@ -539,7 +548,8 @@ namespace HTMLQuickFormPilot
 						GenerateCode();
 					}
 				}
-				else
+				// A change to another row leaves a rejected name locked until it is corrected.
+				else if (GridValueValidatedOK)
 				{
 					LastError = "";
 					m_bFormChanged = true;
@@ -992,7 +1002,11 @@ namespace HTMLQuickFormPilot
 		}
 		private void SaveForm(string sFilename)
 		{
-			XMLSerialize(sFilename);
+			// A file that could not be written is not recorded, and the form stays changed.
+			if (!XMLSerialize(sFilename))
+			{
+				return;
+			}
 			// The saved path becomes Last_edited, which LoadLastEdited reads at the next start.
 			Properties.Settings.Default.Last_edited = sFilename;
 			Properties.Settings.Default.Save();
@@ -1069,7 +1083,7 @@ namespace HTMLQuickFormPilot
 				ShowInformation("Sorry, cannot load file.\r\nError information:\r\n" + Ex.Message.ToString());
 			}
 		}
-		private void XMLSerialize(string sFilename)
+		private bool XMLSerialize(string sFilename)
 		{
 			try
 			{
@@ -1078,10 +1092,12 @@ namespace HTMLQuickFormPilot
 					ITree<FormElement> copy = m_FormTree.Copy();
 					copy.XmlSerialize(stream);
 				}
+				return true;
 			}
 			catch (SystemException Ex)
 			{
 				ShowInformation("Sorry, cannot save file.\r\nError information:\r\n" + Ex.Message.ToString());
+				return false;
 			}
 		}
 		private ITree<FormElement> XMLDeserialize(string sFilename)

@@ -342,9 +342,9 @@ namespace HTMLQuickFormPilot
 
         public override bool IsValidElement()
         {
-            // The defaults, 0 and 30, pass. Only the bounds' signs are checked, so MaxLength must
-            // be 1 or more and MinLength 0 or more.
-            return MinLength >= 0 && MaxLength > 0;
+            // The defaults, 0 and 30, pass. MaxLength must be 1 or more, MinLength 0 or more and
+            // not above MaxLength.
+            return MinLength >= 0 && MaxLength > 0 && MinLength <= MaxLength;
         }
 
 

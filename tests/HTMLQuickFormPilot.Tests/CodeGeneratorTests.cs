@@ -69,9 +69,19 @@ namespace HTMLQuickFormPilot.Tests
 			RuleRequired required = new RuleRequired();
 			required.Message = "Don't";
 			m_Form.AddChild(field).AddChild(required);
+			Select select = new Select("slctCity");
+			select.Options.Add(new SelectOption { ID = "o'k", Value = "$price" });
+			m_Form.AddChild(select);
+			m_Form.AddChild(new HTML("<a href=\"x\">Don't</a>"));
+			Group group = new Group("grpName");
+			group.Title = "Who's there";
+			m_Form.AddChild(group);
 			string sCode = Generate();
-			Assert.Contains("$form->addElement('text','txtName','It\\'s \\\"x\\\"',", sCode);
+			Assert.Contains("$form->addElement('text','txtName','It\\'s \"x\"',", sCode);
 			Assert.Contains("$form->addRule('txtName','Don\\'t','required');", sCode);
+			Assert.Contains("array ('o\\'k'=>'$price')", sCode);
+			Assert.Contains("$form->addElement('html','<a href=\"x\">Don\\'t</a>');", sCode);
+			Assert.Contains("$form->addGroup($grp_grpName,'grpName','Who\\'s there',", sCode);
 		}
 	}
 }

@@ -70,6 +70,17 @@ namespace HTMLQuickFormPilot.Tests
 			return dialogs.Select(f => f.GetType().Name).ToList();
 		}
 
+		/// <summary>
+		/// Holds Shift down or lets it go, as Mono's X11 driver records a key that the user holds.
+		/// </summary>
+		public static void HoldShift(bool bDown)
+		{
+			BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic;
+			object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", any | BindingFlags.Static).GetValue(null);
+			byte[] keys = (byte[])keyboard.GetType().GetField("key_state_table", any | BindingFlags.Instance).GetValue(keyboard);
+			keys[(int)Keys.ShiftKey] = (byte)(bDown ? 0x80 : 0);
+		}
+
 		public T Get<T>(string sField)
 		{
 			return (T)typeof(MainForm).GetField(sField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);

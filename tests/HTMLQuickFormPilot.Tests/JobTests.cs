@@ -75,7 +75,7 @@ namespace HTMLQuickFormPilot.Tests
 					d.Press("tbButtonNew" + sButton);
 				}
 				Assert.Equal("frmForm1(grpGroup1,txtField1,txtArea1,txtPassword1,slctSelect1,chckOption1,HTML,Hidden1,Upload1,Header text here.,btnButton1,radGroup2(RadioOption1))", d.Outline);
-				Assert.Contains("$grp_radGroup2[] = &HTML_QuickForm::createElement('radio','NULL','NULL','RadioOption1','Value1');", d.Code);
+				Assert.Contains("$grp_radGroup2[] = &HTML_QuickForm::createElement('radio',NULL,NULL,'RadioOption1','Value1');", d.Code);
 				Assert.Contains("$form->addElement('header','','Header text here.');", d.Code);
 			}
 		}
@@ -118,6 +118,10 @@ namespace HTMLQuickFormPilot.Tests
 				d.SetProperty("Name", "txtField1");
 				Assert.Equal("Field names must be unique, please correct field name txtField1", d.Status.Text);
 				Assert.Equal(Color.Red, d.Status.ForeColor);
+				Assert.False(d.OpenCodeTab());
+				// Another row, and a change made there, keep the rejected name locked.
+				d.SetProperty("Title", "Age");
+				Assert.Equal("Field names must be unique, please correct field name txtField1", d.Status.Text);
 				Assert.False(d.OpenCodeTab());
 
 				d.SetProperty("Name", "txtAge");
@@ -243,7 +247,7 @@ namespace HTMLQuickFormPilot.Tests
 				sCode = d.Code;
 				sFile = Save(d, "all.xfrm");
 			}
-			Assert.Contains("array (\"1\"=>\"One\")", sCode);
+			Assert.Contains("array ('1'=>'One')", sCode);
 			using (Designer d = new Designer(sFile))
 			{
 				Assert.Equal(sOutline, d.Outline);
@@ -327,6 +331,18 @@ namespace HTMLQuickFormPilot.Tests
 				Assert.Equal("before", Clipboard.GetText());
 				// A save would first ask for a file; only the notice shows.
 				Assert.Equal(new[] { "Welcome" }, Designer.Answer(() => d.Get<System.Windows.Forms.Button>("btnSaveToFile").PerformClick()));
+				// The code box still fills its page when the window grows while Shift is held.
+				TextBox box = d.Get<TextBox>("m_GeneratedCodeTextBox");
+				Designer.HoldShift(true);
+				try
+				{
+					d.Form.Width += 100;
+				}
+				finally
+				{
+					Designer.HoldShift(false);
+				}
+				Assert.Equal(box.Parent.ClientSize.Width - 2 * box.Left, box.Width);
 			}
 		}
 
