@@ -165,18 +165,16 @@ namespace HTMLQuickFormPilot
             
             // The root's Data must be a QuickForm; the cast below throws otherwise, and nothing
             // here catches it.
-            INode<FormElement> Form = m_TreeRoot;
-
             // the root node holds the form
-            m_sFormName = ((QuickForm)Form.Data).Name;
+            m_sFormName = ((QuickForm)m_TreeRoot.Data).Name;
             // This must follow the assignment of m_sFormName, which CreateForm reads instead of
             // its node.
-            CreateForm(ref sbField, Form);
+            CreateForm(ref sbField, m_TreeRoot);
 
             // every form field prefix is $form->addElement
             m_sPrefix = m_sFormFieldPrefix;
             // Create code for fields
-            IEnumerableCollectionPair<FormElement> DirectChildren = Form.DirectChildren;
+            IEnumerableCollectionPair<FormElement> DirectChildren = m_TreeRoot.DirectChildren;
             
             if (DirectChildren != null)
             {
@@ -511,15 +509,15 @@ namespace HTMLQuickFormPilot
         /// Escape backslashes and single quotes so the text can be placed inside single-quoted PHP
         /// strings
         /// </summary>
-        /// <param name="sTitle">The text to escape</param>
+        /// <param name="sText">The text to escape</param>
         /// <returns>The escaped text</returns>
-        private string NormalizeString(string sTitle)
+        private string NormalizeString(string sText)
         {
             // Example: It's "x" \ becomes It\'s "x" \\. Backslashes go first, so the backslash
             // put before a quote is not doubled. A null input throws NullReferenceException.
-            sTitle = sTitle.Replace("\\", "\\\\");
-            sTitle = sTitle.Replace("'", "\\'");
-            return sTitle;
+            sText = sText.Replace("\\", "\\\\");
+            sText = sText.Replace("'", "\\'");
+            return sText;
         }
 
         /// <summary>
@@ -689,8 +687,7 @@ namespace HTMLQuickFormPilot
         {
             // The rule type written is the rule object's ToString() lowercased, so that text must
             // be the PHP rule name.
-            string sBody = string.Format("'{0}','{1}'", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower());
-            return sBody;
+            return string.Format("'{0}','{1}'", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower());
         }
 
         /// <summary>
@@ -726,8 +723,7 @@ namespace HTMLQuickFormPilot
         private string CreateMaxLengthBody(INode<FormElement> Node)
         {
             // Example: max length 10 gives 'm','r', '10', with the limit quoted as a string.
-            string sBody = string.Format("'{0}','{1}', '{2}'", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower(), ((RuleMaxLength)(Node.Data)).MaxLength);
-            return sBody;
+            return string.Format("'{0}','{1}', '{2}'", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower(), ((RuleMaxLength)(Node.Data)).MaxLength);
         }
 
         /// <summary>
@@ -760,8 +756,7 @@ namespace HTMLQuickFormPilot
         /// <param name="Node">The node holding the rule element</param>
         private string CreateMinLengthBody(INode<FormElement> Node)
         {
-            string sBody = string.Format("'{0}','{1}', '{2}'", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower(), ((RuleMinLength)(Node.Data)).MinLength);
-            return sBody;
+            return string.Format("'{0}','{1}', '{2}'", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower(), ((RuleMinLength)(Node.Data)).MinLength);
         }
 
         /// <summary>
@@ -795,8 +790,7 @@ namespace HTMLQuickFormPilot
         private string CreateRangeLengthBody(INode<FormElement> Node)
         {
             // Example: range 2 to 8 gives 'm','r', array(2,8), with both limits unquoted.
-            string sBody = string.Format("'{0}','{1}', array({2},{3})", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower(), ((RuleRangeLength)(Node.Data)).MinLength, ((RuleRangeLength)(Node.Data)).MaxLength);
-            return sBody;
+            return string.Format("'{0}','{1}', array({2},{3})", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower(), ((RuleRangeLength)(Node.Data)).MinLength, ((RuleRangeLength)(Node.Data)).MaxLength);
         }
 
         /// <summary>
@@ -829,8 +823,7 @@ namespace HTMLQuickFormPilot
         /// <param name="Node">The node holding the rule element</param>
         private string CreateRegexBody(INode<FormElement> Node)
         {
-            string sBody = string.Format("'{0}','{1}','{2}'", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower(), NormalizeString(((RuleRegex)(Node.Data)).Regex));
-            return sBody;
+            return string.Format("'{0}','{1}','{2}'", NormalizeString(((FormRule)Node.Data).Message), Node.Data.ToString().ToLower(), NormalizeString(((RuleRegex)(Node.Data)).Regex));
         }
     }
 }
