@@ -226,8 +226,8 @@ namespace HTMLQuickFormPilot
 		private bool ValidateFields()
 		{
 			// The tree root carries no data, so null Data is skipped rather than checked.
-			var computedValidationOK = from node in this.TreeRoot.AllChildren.Nodes where node.Data != null && !node.Data.IsValidElement() select node;
-			return (computedValidationOK.Count() == 0);
+			var invalidNodes = from node in this.TreeRoot.AllChildren.Nodes where node.Data != null && !node.Data.IsValidElement() select node;
+			return (invalidNodes.Count() == 0);
 		}
 		private void ResetItemsCount()
 		{
@@ -505,7 +505,7 @@ namespace HTMLQuickFormPilot
 		{
 			m_PropertyGrid.HelpForeColor = bItemIsValid ? Color.Black : Color.Red;
 		}
-		private void SelectedObjectsChangedInPropertyGrid(PropertyValueChangedEventArgs e)
+		private void PropertyValueChanged(PropertyValueChangedEventArgs e)
 		{
 			if (CurrentNode.Data.GetType().BaseType == typeof(FormField))
 			{
@@ -635,7 +635,7 @@ namespace HTMLQuickFormPilot
 			bool bNodeIsForm = false;
 			bool bNodeIsGroup = false;
 			bool bNodeIsChild = false;
-			bool bNodeIsPreviousIsGroup = false;
+			bool bPreviousIsGroup = false;
 			bool bCanAddRequired = false;
 			bool bCanAddMaxLength = false;
 			bool bCanAddRangeLength = false;
@@ -656,14 +656,14 @@ namespace HTMLQuickFormPilot
 			if (CurrentNode.Parent.Data != null)
 				bNodeIsChild = CurrentNode.Parent.Data.GetType() == typeof(Group);
 			if (CurrentNode.Previous != null && CurrentNode.Previous.Data != null)
-				bNodeIsPreviousIsGroup = CurrentNode.Previous.Data.GetType() == typeof(Group);
+				bPreviousIsGroup = CurrentNode.Previous.Data.GetType() == typeof(Group);
 
 			bCanMoveToPrevious = CurrentNode.CanMoveToPrevious;
 			bCanMoveToNext = CurrentNode.CanMoveToNext;
 			if (bIsAFormField)
 			{
 				// Can move into group if previous is a group
-				if ((bNodeIsChild) || (bNodeIsForm) || (bNodeIsGroup) || !bNodeIsPreviousIsGroup)
+				if ((bNodeIsChild) || (bNodeIsForm) || (bNodeIsGroup) || !bPreviousIsGroup)
 				{
 					bCanMoveToChild = false;
 				}
@@ -1080,7 +1080,7 @@ namespace HTMLQuickFormPilot
 			}
 			catch (SystemException Ex)
 			{
-				ShowInformation("Sorry, cannot load file.\r\nError information:\r\n" + Ex.Message.ToString());
+				ShowInformation("Sorry, cannot load file.\r\nError information:\r\n" + Ex.Message);
 			}
 		}
 		private bool XMLSerialize(string sFilename)
@@ -1096,7 +1096,7 @@ namespace HTMLQuickFormPilot
 			}
 			catch (SystemException Ex)
 			{
-				ShowInformation("Sorry, cannot save file.\r\nError information:\r\n" + Ex.Message.ToString());
+				ShowInformation("Sorry, cannot save file.\r\nError information:\r\n" + Ex.Message);
 				return false;
 			}
 		}
@@ -1284,7 +1284,7 @@ namespace HTMLQuickFormPilot
 		}
 		private void PropertyGridPropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
 		{
-			SelectedObjectsChangedInPropertyGrid(e);
+			PropertyValueChanged(e);
 		}
 		private void m_ToolbarButtonSave_Click(object sender, EventArgs e)
 		{
